@@ -198,8 +198,12 @@ namespace CalneDor
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string FileRsaDes([In, MarshalAs(UnmanagedType.BStr)] string bstrSrcFile, [In, MarshalAs(UnmanagedType.BStr)] string bstrPriKey, [In] bool bFileFlag, [In] ushort nType, [In, MarshalAs(UnmanagedType.BStr)] string bstrPriKeyPW);
 
+		/// <summary>
+		/// ppBuf is a pointer passed by value, so [Out] says nothing for it; Mono's marshaller
+		/// asserts on [Out] over a by-value pointer in the server's direction, so it is left out here.
+		/// </summary>
 		[DispId(32)]
-		ushort StringRsaEnc([In] ref byte pbSource, [In] ushort nSrcLen, [In, MarshalAs(UnmanagedType.BStr)] string bstrPubKey, [In] bool bFileFlag, [Out] nint ppBuf);
+		ushort StringRsaEnc([In] ref byte pbSource, [In] ushort nSrcLen, [In, MarshalAs(UnmanagedType.BStr)] string bstrPubKey, [In] bool bFileFlag, nint ppBuf);
 
 		[DispId(33)]
 		[return: MarshalAs(UnmanagedType.BStr)]

@@ -57,6 +57,7 @@ namespace CalneDorServer
 		{
 			Register(typeof(JsonServiceClass), () => new JsonServiceServer());
 			Register(typeof(ParaServiceClass), () => new ParaServiceServer());
+			Register(typeof(OpenEncryClass), () => new OpenEncryServer());
 		}
 
 		private static void Register(Type coclass, Func<object> create)
