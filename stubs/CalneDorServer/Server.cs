@@ -58,6 +58,7 @@ namespace CalneDorServer
 			Register(typeof(JsonServiceClass), () => new JsonServiceServer());
 			Register(typeof(ParaServiceClass), () => new ParaServiceServer());
 			Register(typeof(OpenEncryClass), () => new OpenEncryServer());
+			Register(typeof(CxImgClass), () => new CxImgServer());
 		}
 
 		private static void Register(Type coclass, Func<object> create)
