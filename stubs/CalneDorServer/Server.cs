@@ -59,6 +59,7 @@ namespace CalneDorServer
 			Register(typeof(ParaServiceClass), () => new ParaServiceServer());
 			Register(typeof(OpenEncryClass), () => new OpenEncryServer());
 			Register(typeof(CxImgClass), () => new CxImgServer());
+			Register(typeof(WmiDeviceClass), () => new WmiDeviceServer());
 		}
 
 		private static void Register(Type coclass, Func<object> create)
