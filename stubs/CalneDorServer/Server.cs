@@ -60,6 +60,7 @@ namespace CalneDorServer
 			Register(typeof(OpenEncryClass), () => new OpenEncryServer());
 			Register(typeof(CxImgClass), () => new CxImgServer());
 			Register(typeof(WmiDeviceClass), () => new WmiDeviceServer());
+			Register(typeof(ConnectHelperClass), () => new ConnectHelperServer());
 		}
 
 		private static void Register(Type coclass, Func<object> create)
