@@ -137,11 +137,8 @@ namespace CalneDorServer
 
 		public long MakeBitmap(uint hDC, bool bTransparency)
 		{
-			lock (handles)
-			{
-				handles.Add(Copy(Picture));
-				return handles.Count;
-			}
+			handles.Add(Copy(Picture));
+			return handles.Count;
 		}
 
 		public void SaveImg(string bstrImgPath, uint nWnd, short nLeft, short nTop, short nRight, short nBottom) => throw new NotImplementedException();

@@ -33,9 +33,9 @@ namespace CalneDorServer
 			return buffer;
 		}
 
-		private static nint Aes(CipherMode mode, bool encrypt, ref byte szIn, uint nInLen, ref byte szKey, byte[] iv, out uint pnOutLen)
+		private static nint RunAes(CipherMode mode, bool encrypt, ref byte szIn, uint nInLen, ref byte szKey, byte[] iv, out uint pnOutLen)
 		{
-			using (var aes = System.Security.Cryptography.Aes.Create())
+			using (var aes = Aes.Create())
 			{
 				aes.Mode = mode;
 				aes.Padding = PaddingMode.PKCS7;
@@ -49,13 +49,13 @@ namespace CalneDorServer
 
 		private static string Hex(byte[] digest) => string.Concat(digest.Select(b => b.ToString("x2")));
 
-		public nint AesEcbEnc(ref byte szIn, uint nInLen, ref byte szKey, out uint pnOutLen) => Aes(CipherMode.ECB, true, ref szIn, nInLen, ref szKey, null, out pnOutLen);
+		public nint AesEcbEnc(ref byte szIn, uint nInLen, ref byte szKey, out uint pnOutLen) => RunAes(CipherMode.ECB, true, ref szIn, nInLen, ref szKey, null, out pnOutLen);
 
-		public nint AesEcbDes(ref byte szIn, uint nInLen, ref byte szKey, out uint pnOutLen) => Aes(CipherMode.ECB, false, ref szIn, nInLen, ref szKey, null, out pnOutLen);
+		public nint AesEcbDes(ref byte szIn, uint nInLen, ref byte szKey, out uint pnOutLen) => RunAes(CipherMode.ECB, false, ref szIn, nInLen, ref szKey, null, out pnOutLen);
 
-		public nint AesCbcEnc(ref byte szIn, uint nInLen, ref byte szKey, ref byte szIV, out uint pnOutLen) => Aes(CipherMode.CBC, true, ref szIn, nInLen, ref szKey, Read(ref szIV, 16), out pnOutLen);
+		public nint AesCbcEnc(ref byte szIn, uint nInLen, ref byte szKey, ref byte szIV, out uint pnOutLen) => RunAes(CipherMode.CBC, true, ref szIn, nInLen, ref szKey, Read(ref szIV, 16), out pnOutLen);
 
-		public nint AesCbcDes(ref byte szIn, uint nInLen, ref byte szKey, ref byte szIV, out uint pnOutLen) => Aes(CipherMode.CBC, false, ref szIn, nInLen, ref szKey, Read(ref szIV, 16), out pnOutLen);
+		public nint AesCbcDes(ref byte szIn, uint nInLen, ref byte szKey, ref byte szIV, out uint pnOutLen) => RunAes(CipherMode.CBC, false, ref szIn, nInLen, ref szKey, Read(ref szIV, 16), out pnOutLen);
 
 		public void ReleaseBuf(ref byte pBuf)
 		{
@@ -111,7 +111,7 @@ namespace CalneDorServer
 		private static byte[] Protect(bool encrypt, byte[] data, string password, byte[] salt, byte[] iv)
 		{
 			using (var derived = new Rfc2898DeriveBytes(password, salt, 10000))
-			using (var aes = System.Security.Cryptography.Aes.Create())
+			using (var aes = Aes.Create())
 			using (ICryptoTransform transform = encrypt ? aes.CreateEncryptor(derived.GetBytes(32), iv) : aes.CreateDecryptor(derived.GetBytes(32), iv))
 				return transform.TransformFinalBlock(data, 0, data.Length);
 		}
