@@ -6,7 +6,7 @@ namespace CalneDor.Tests
 	using System.Text;
 	using Xunit;
 
-	public unsafe class EncryTests
+	public unsafe class EncryTests : RegisteredTests
 	{
 		private static readonly byte[] key = Encoding.ASCII.GetBytes("0123456789abcdef");
 		private static readonly byte[] iv = Encoding.ASCII.GetBytes("fedcba9876543210");
@@ -14,7 +14,6 @@ namespace CalneDor.Tests
 
 		public EncryTests()
 		{
-			CalneDorServer.Server.Register();
 			encry = new OpenEncryClass();
 		}
 

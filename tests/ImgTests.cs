@@ -6,13 +6,12 @@ namespace CalneDor.Tests
 	using System.IO;
 	using Xunit;
 
-	public class ImgTests
+	public class ImgTests : RegisteredTests
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 
 		public ImgTests()
 		{
-			CalneDorServer.Server.Register();
 			Directory.CreateDirectory(folder);
 		}
 

@@ -3,13 +3,8 @@ namespace CalneDor.Tests
 	using System.IO;
 	using Xunit;
 
-	public class JsonTests
+	public class JsonTests : RegisteredTests
 	{
-		public JsonTests()
-		{
-			CalneDorServer.Server.Register();
-		}
-
 		[Fact]
 		public void ReadsValuesChildrenAndArrayElements()
 		{

@@ -2,13 +2,8 @@ namespace CalneDor.Tests
 {
 	using Xunit;
 
-	public class ParaTests
+	public class ParaTests : RegisteredTests
 	{
-		public ParaTests()
-		{
-			CalneDorServer.Server.Register();
-		}
-
 		[Fact]
 		public void KeepsOrderedParametersAndTheirJsonForm()
 		{

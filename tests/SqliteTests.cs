@@ -4,14 +4,9 @@ namespace CalneDor.Tests
 	using System.IO;
 	using Xunit;
 
-	public class SqliteTests
+	public class SqliteTests : RegisteredTests
 	{
 		private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-
-		public SqliteTests()
-		{
-			CalneDorServer.Server.Register();
-		}
 
 		[Fact]
 		public void CreatesThenOpensReadOnlyInTheDatabaseFolder()

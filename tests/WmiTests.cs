@@ -5,13 +5,8 @@ namespace CalneDor.Tests
 	using System.Linq;
 	using Xunit;
 
-	public class WmiTests
+	public class WmiTests : RegisteredTests
 	{
-		public WmiTests()
-		{
-			CalneDorServer.Server.Register();
-		}
-
 		[Fact]
 		public void QueriesDisksAsDotNetReportsThem()
 		{

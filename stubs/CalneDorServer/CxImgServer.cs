@@ -46,7 +46,7 @@ namespace CalneDorServer
 			}
 		}
 
-		private static Bitmap Copy(Image image) => Canvas(image.Width, image.Height, Color.Transparent, g => g.DrawImage(image, 0, 0, image.Width, image.Height));
+		private static Bitmap Copy(Image image) => Scaled(image, image.Width, image.Height);
 
 		private void Replace(Bitmap next)
 		{

@@ -63,23 +63,17 @@ namespace CalneDorServer
 				Marshal.FreeHGlobal((IntPtr)buffer);
 		}
 
-		public string FileSha1(string bstrFilePath)
+		private static byte[] Digest(HashAlgorithm algorithm, byte[] data)
 		{
-			using (var sha1 = SHA1.Create())
-				return Hex(sha1.ComputeHash(File.ReadAllBytes(bstrFilePath)));
+			using (algorithm)
+				return algorithm.ComputeHash(data);
 		}
 
-		public string StringSha1(ref byte pbSource, ushort nSrcLen)
-		{
-			using (var sha1 = SHA1.Create())
-				return Hex(sha1.ComputeHash(Read(ref pbSource, nSrcLen)));
-		}
+		private static byte[] Md5(byte[] data) => Digest(MD5.Create(), data);
 
-		private static byte[] Md5(byte[] data)
-		{
-			using (var md5 = MD5.Create())
-				return md5.ComputeHash(data);
-		}
+		public string FileSha1(string bstrFilePath) => Hex(Digest(SHA1.Create(), File.ReadAllBytes(bstrFilePath)));
+
+		public string StringSha1(ref byte pbSource, ushort nSrcLen) => Hex(Digest(SHA1.Create(), Read(ref pbSource, nSrcLen)));
 
 		public void FileMD5(string bstrFilePath, ref byte ppBuf)
 		{
@@ -128,9 +122,9 @@ namespace CalneDorServer
 			return Encoding.UTF8.GetString(plain);
 		}
 
-		private static byte[] RsaEncrypt(byte[] data, string publicKey)
+		private static byte[] RsaEncrypt(byte[] data, string publicKey, bool keyIsFile)
 		{
-			using (RSACryptoServiceProvider rsa = Rsa(publicKey))
+			using (RSACryptoServiceProvider rsa = Rsa(keyIsFile ? File.ReadAllText(publicKey) : publicKey))
 			{
 				int block = rsa.KeySize / 8 - 42;
 				var output = new MemoryStream();
@@ -163,7 +157,7 @@ namespace CalneDorServer
 			try
 			{
 				byte[] data = bFileFlag ? File.ReadAllBytes(bstrSrcFile) : Encoding.UTF8.GetBytes(bstrSrcFile);
-				File.WriteAllBytes(bstrDescFile, RsaEncrypt(data, bFileFlag ? File.ReadAllText(bstrPubKey) : bstrPubKey));
+				File.WriteAllBytes(bstrDescFile, RsaEncrypt(data, bstrPubKey, bFileFlag));
 				return true;
 			}
 			catch (Exception)
@@ -180,7 +174,7 @@ namespace CalneDorServer
 
 		public ushort StringRsaEnc(ref byte pbSource, ushort nSrcLen, string bstrPubKey, bool bFileFlag, nint ppBuf)
 		{
-			byte[] cipher = RsaEncrypt(Read(ref pbSource, nSrcLen), bFileFlag ? File.ReadAllText(bstrPubKey) : bstrPubKey);
+			byte[] cipher = RsaEncrypt(Read(ref pbSource, nSrcLen), bstrPubKey, bFileFlag);
 			Marshal.WriteIntPtr(ppBuf, ToBuffer(cipher, out uint length));
 			return (ushort)length;
 		}
