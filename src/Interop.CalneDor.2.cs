@@ -710,7 +710,7 @@ namespace CalneDor
 		/// </returns>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(26)]
-		public virtual extern byte TransToByte([In][MarshalAs(UnmanagedType.BStr)] string bstrSrc, [In][Out] ref ushort pnLen);
+		public virtual extern nint TransToByte([In][MarshalAs(UnmanagedType.BStr)] string bstrSrc, [In][Out] ref ushort pnLen);
 
 
 		/// <summary>

@@ -189,7 +189,7 @@ namespace CalneDor
 		string TransToString([In] ref byte pSrc, [In] ushort nLen);
 
 		[DispId(26)]
-		byte TransToByte([In, MarshalAs(UnmanagedType.BStr)] string bstrSrc, [In, Out] ref ushort pnLen);
+		nint TransToByte([In, MarshalAs(UnmanagedType.BStr)] string bstrSrc, [In, Out] ref ushort pnLen);
 
 		[DispId(30)]
 		bool FileRsaEnc([In, MarshalAs(UnmanagedType.BStr)] string bstrSrcFile, [In, MarshalAs(UnmanagedType.BStr)] string bstrDescFile, [In, MarshalAs(UnmanagedType.BStr)] string bstrPubKey, [In] bool bFileFlag);

@@ -58,8 +58,9 @@ namespace CalneDor.Tests
 
 			Assert.Equal("YWJj", encry.TransToString(ref abc[0], 3));
 			ushort length = 0;
-			Assert.Equal((byte)'a', encry.TransToByte("YWJj", ref length));
+			nint decoded = encry.TransToByte("YWJj", ref length);
 			Assert.Equal(3, length);
+			Assert.Equal(abc, Take(decoded, length));
 			Assert.ThrowsAny<Exception>(() => encry.TransToByte("not base64!", ref length));
 		}
 

@@ -88,11 +88,11 @@ namespace CalneDorServer
 
 		public string TransToString(ref byte pSrc, ushort nLen) => Convert.ToBase64String(Read(ref pSrc, nLen));
 
-		public byte TransToByte(string bstrSrc, ref ushort pnLen)
+		public nint TransToByte(string bstrSrc, ref ushort pnLen)
 		{
-			byte[] data = Convert.FromBase64String(bstrSrc);
-			pnLen = (ushort)data.Length;
-			return data.Length > 0 ? data[0] : (byte)0;
+			nint buffer = ToBuffer(Convert.FromBase64String(bstrSrc), out uint length);
+			pnLen = (ushort)length;
+			return buffer;
 		}
 
 		private static RSACryptoServiceProvider Rsa(string keyXml)
