@@ -3,11 +3,11 @@ namespace CalneDor {
     
     /// <summary>
     /// Runtime-callable wrapper for a COM coclass; "new" activates the registered class by this
-    /// GUID, so the GUID must match the native registration or construction fails. TypeLib flag 2
+    /// GUID, so the GUID must match the native registration or construction fails. FCanCreate
     /// marks it creatable.
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("E7836BEB-A2DA-467E-B152-AE72DAF8C4CA")]
     public class WmiDeviceClass : IWmiDevice, WmiDevice {
