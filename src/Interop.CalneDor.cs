@@ -182,11 +182,9 @@ namespace CalneDor
 			// little-endian, so this array is not in the byte order of the interface's string
 			// form. Copy it as it stands rather than retyping it from a string.
 			System.Guid IID__IHttpVisitEvents = new Guid(new byte[] { 85, 73, 185, 40, 110, 57, 62, 67, 158, 134, 32, 38, 123, 122, 247, 89 });
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// A failing HRESULT surfaces here as a COMException, so a container with no source for
 			// this interface fails at this call instead of leaving the connection point null.
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IHttpVisitEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IHttpVisitEvents, out m_ConnectionPoint);
 			// A fresh list replaces any earlier one, so a second Init call drops the sink helpers
 			// already recorded.
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -228,9 +226,7 @@ namespace CalneDor
 		private void Init()
 		{
 			System.Guid IID__ISqliteConnectEvents = new Guid(new byte[] { 33, 245, 224, 22, 105, 38, 232, 76, 137, 175, 251, 129, 48, 124, 146, 80 });
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__ISqliteConnectEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__ISqliteConnectEvents, out m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -267,9 +263,7 @@ namespace CalneDor
 		private void Init()
 		{
 			System.Guid IID__ISafeMgrEvents = new Guid(new byte[] { 222, 140, 128, 132, 144, 68, 177, 74, 152, 65, 211, 220, 51, 223, 247, 196 });
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__ISafeMgrEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__ISafeMgrEvents, out m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -306,9 +300,7 @@ namespace CalneDor
 		private void Init()
 		{
 			System.Guid IID__IServiceControlEvents = new Guid(new byte[] { 247, 205, 73, 71, 6, 130, 109, 69, 140, 211, 209, 197, 45, 241, 254, 70 });
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IServiceControlEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IServiceControlEvents, out m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -345,9 +337,7 @@ namespace CalneDor
 		private void Init()
 		{
 			System.Guid IID__IStreamDataEvents = new Guid(new byte[] { 237, 174, 134, 188, 145, 194, 71, 78, 177, 52, 227, 16, 190, 237, 81, 0 });
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IStreamDataEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IStreamDataEvents, out m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -384,9 +374,7 @@ namespace CalneDor
 		private void Init()
 		{
 			System.Guid IID__IConnectHelperEvents = new Guid(new byte[] { 49, 131, 232, 157, 192, 124, 164, 71, 176, 102, 244, 233, 198, 20, 82, 197 });
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IConnectHelperEvents, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref IID__IConnectHelperEvents, out m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
